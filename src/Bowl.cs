@@ -64,8 +64,6 @@ public class Bowl : MonoBehaviour
 	void OilInCooker()
 	{
 		iTween.RotateTo (GameObject.Find ("Scenebowl"), iTween.Hash ("z", 120f, "time", 0.5f,"oncomplete","vegitableinpan","oncompletetarget",this.gameObject));
-		// Broccoli is scaled for every soup, not only when soup 2 is chosen.
-		iTween.ScaleTo (GameObject.Find ("brocolli"), iTween.Hash ("x", 1, "y", 1));
 
 		// This MoveTo, the RotateTo above and the ScaleTo calls below all start in the same frame.
 		iTween.MoveTo(GameObject.Find("Scenebowl"),iTween.Hash("x",0.542,"y",1.230));

@@ -46,9 +46,7 @@ public class Drag2 : MonoBehaviour
 				{
 					
 				print ("a");
-				// This removes a Drag1 and never this Drag2. If the object has only Drag2, the
-				// drop can fire on every drag frame.
-				Destroy(gameObject.GetComponent<Drag1>());
+				Destroy(gameObject.GetComponent<Drag2>());
 				GameObject.Find("oil").GetComponent<Cooking>().oil_drag();
 				}
 			}
@@ -68,7 +66,7 @@ public class Drag2 : MonoBehaviour
 					if(gameObject.transform.position.y > -0.21)
 					{
 					print("b");
-					Destroy(gameObject.GetComponent<Drag1>());
+					Destroy(gameObject.GetComponent<Drag2>());
 					// The object is named Scenebowl, but the step runs on whatever Bowl is found
 					// by type.
 					FindObjectOfType<Bowl>().oil_bowl();
@@ -87,7 +85,7 @@ public class Drag2 : MonoBehaviour
 					if(gameObject.transform.position.y > -0.21)
 					{
 					print("c");
-					Destroy(gameObject.gameObject.GetComponent<Drag1>());
+					Destroy(gameObject.gameObject.GetComponent<Drag2>());
 					FindObjectOfType<jug>().oil_jug();
 					
 				}
