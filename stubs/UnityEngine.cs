@@ -101,7 +101,7 @@ namespace UnityEngine
 		public void SendMessage(string methodName)
 		{
 			foreach (var b in components.OfType<MonoBehaviour>().ToList())
-				if (b.gameObject == this && !b.destroyed) Engine.Call(b, methodName);
+				if (!b.destroyed) Engine.Call(b, methodName);
 		}
 	}
 
