@@ -143,8 +143,6 @@ public class Bowl : MonoBehaviour
 		print ("bowl_Script");
 
 		OilInCooker ();
-		// ChangePosition runs twice: once when the soup's scale-up completes and once after the
-		// 1-second particle wait.
 		particle_start ();
 	}
 
@@ -157,7 +155,7 @@ public class Bowl : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Stops the drop particles after 1 second, then returns the bowl and enables the jug.
+	/// Stops the drop particles after 1 second.
 	/// </summary>
 	IEnumerator particle_stop()
 	{
@@ -166,7 +164,6 @@ public class Bowl : MonoBehaviour
 		yield return new WaitForSeconds (1);
 		
 		GameObject.Find("brocolli-Particle").GetComponent<ParticleSystem>().Stop();
-		ChangePosition();
 		
 	}
 

@@ -135,26 +135,6 @@ public class Drag1 : MonoBehaviour
 				}
 			}
 		}
-		// When salt is dropped, this second salt block runs in the same frame. Destroy takes
-		// effect at the end of the frame, so saltincooker can run twice.
-		if(gameObject.transform.name=="salt")
-		{
-			if(gameObject.transform.position.x>-1.46f)
-			{
-				if(gameObject.transform.position.x<1.24)
-				{
-					if(gameObject.transform.position.y<1.46f)
-					{
-						if(gameObject.transform.position.y>-0.21)
-						{
-							print ("c");
-							Destroy (gameObject.gameObject.GetComponent<Drag1>());
-							FindObjectOfType<jug>().saltincooker();
-						}
-					}
-				}
-			}
-		}
 		// Listeners hear about every drag frame, including the frame that started a step.
 		if(ActionMoveEvent != null)
 			ActionMoveEvent();

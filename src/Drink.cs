@@ -140,7 +140,7 @@ public class Drink : MonoBehaviour {
         print("soap");
 
         // Once siping is set, the sip sound no longer plays in this scene.
-        if (!siping)
+        if (!siping && !GameObject.Find("sipaudio").GetComponent<AudioSource>().isPlaying)
         {
 
             GameObject.Find("sipaudio").GetComponent<AudioSource>().Play();

@@ -348,14 +348,6 @@ public class Serving : MonoBehaviour
             GameObject.Find("cornbt").transform.localScale = new Vector3(1f, 1f);
             GameObject.Find("cornbt").transform.localPosition = new Vector3(1.0829f, -.85f,0);
         }
-        // The same check as the block above, so on corn these values win and the ones just set are
-        // overwritten.
-        if (Globalverial.selectstaic == 4)
-        {
-            print("pakistan");
-            GameObject.Find("cornbt").transform.localScale = new Vector3(1.14f, 1.13f);
-            GameObject.Find("cornbt").transform.localPosition = new Vector3(1.1f, -.94f,0);
-        }
         if (Globalverial.selectstaic == 1)
         {
             print("3d");

@@ -166,15 +166,21 @@ namespace UnityEngine
 
 	public class ParticleSystem : Component
 	{
+		int startFrame;
 		public bool isPlaying { get; private set; }
-		public void Play() => isPlaying = true;
+		/// <summary>Seconds since Play, the clip being endless.</summary>
+		public float time => isPlaying ? (Engine.frame - startFrame) * Engine.FrameTime : 0;
+		public void Play() { isPlaying = true; startFrame = Engine.frame; }
 		public void Stop() => isPlaying = false;
 	}
 
 	public class AudioSource : Component
 	{
+		int startFrame;
 		public bool isPlaying { get; private set; }
-		public void Play() => isPlaying = true;
+		/// <summary>Seconds since Play, the clip being endless.</summary>
+		public float time => isPlaying ? (Engine.frame - startFrame) * Engine.FrameTime : 0;
+		public void Play() { isPlaying = true; startFrame = Engine.frame; }
 		public void Stop() => isPlaying = false;
 	}
 

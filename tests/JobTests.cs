@@ -103,7 +103,8 @@ public class JobTests
 		At(-3.85f, 4.37f, Position("jug"));
 		At(1.7372f, 2.733f, Position("salt"));
 		At(-1.38f, 2.66f, Position("paper"));
-		Play("drag salt 0 0.5\ndrag paper 0 0.5\nwait 1");
+		Assert.Single(Play("drag salt 0 0.5").Split('\n'), line => line == "c");
+		Play("drag paper 0 0.5\nwait 1");
 		Assert.True(Plays("sp"));
 		Assert.True(Plays("pp"));
 
@@ -164,9 +165,13 @@ public class JobTests
 	public void HoldingInTheSipAreaDrinksTheSoupUntilTheSteamGoes()
 	{
 		Begin("serving", 1);
-		Play(ToDrink + "\nhold 100 100 1");
+		Play(ToDrink);
+		Input.mousePosition = new Vector3(100, 100);
+		Input.held = true;
+		Play("wait 1");
 		Assert.True(Scale("mushroombt").y < 1.83f);
-		Assert.True(Plays("sipaudio"));
+		// The sip sound plays through the hold instead of restarting each frame.
+		Assert.True(GameObject.Find("sipaudio").GetComponent<AudioSource>().time > 0.5f);
 		Assert.NotNull(GameObject.Find("sp"));
 
 		Play("hold 100 100 5");
