@@ -166,11 +166,8 @@ namespace UnityEngine
 
 	public class ParticleSystem : Component
 	{
-		int startFrame;
 		public bool isPlaying { get; private set; }
-		/// <summary>Seconds since Play, the clip being endless.</summary>
-		public float time => isPlaying ? (Engine.frame - startFrame) * Engine.FrameTime : 0;
-		public void Play() { isPlaying = true; startFrame = Engine.frame; }
+		public void Play() => isPlaying = true;
 		public void Stop() => isPlaying = false;
 	}
 
