@@ -49,7 +49,7 @@ public class ButtonMainmenu : MonoBehaviour {
    /// Set when the next-button coroutine starts, so Update launches it at most once however many
    /// frames the conditions stay true.
    /// </summary>
-   private bool button2;
+   private bool nextbuttonstarted;
 
 	 
 	void Start () {
@@ -76,23 +76,23 @@ public class ButtonMainmenu : MonoBehaviour {
          
        // The four checks differ only in the vegetable flag; any one of them, together with onion,
        // garlic and spring onion, is enough.
-       if(nextbuttonm && nextbuttononion && nextbuttongarlic && nextbuttonsp && !button2){
-             button2 = true;
+       if(nextbuttonm && nextbuttononion && nextbuttongarlic && nextbuttonsp && !nextbuttonstarted){
+             nextbuttonstarted = true;
            StartCoroutine(nextbutton());}
 
-       if (nextbuttonb && nextbuttononion && nextbuttongarlic && nextbuttonsp && !button2)
+       if (nextbuttonb && nextbuttononion && nextbuttongarlic && nextbuttonsp && !nextbuttonstarted)
        {
-           button2 = true;
+           nextbuttonstarted = true;
            StartCoroutine(nextbutton());}
 
-       if (nextbuttonp && nextbuttononion && nextbuttongarlic && nextbuttonsp && !button2)
+       if (nextbuttonp && nextbuttononion && nextbuttongarlic && nextbuttonsp && !nextbuttonstarted)
        {
-           button2 = true;
+           nextbuttonstarted = true;
            StartCoroutine(nextbutton());}
 
-       if (nextbuttonc && nextbuttononion && nextbuttongarlic && nextbuttonsp && !button2)
+       if (nextbuttonc && nextbuttononion && nextbuttongarlic && nextbuttonsp && !nextbuttonstarted)
        {
-           button2 = true;
+           nextbuttonstarted = true;
            StartCoroutine(nextbutton());}
 		
 	}

@@ -18,7 +18,7 @@ iTween.MoveTo(GameObject.Find("morebutton"),iTween.Hash("x",-1.449f,"y",-4.287f,
 iTween.MoveTo(GameObject.Find("privacy"),iTween.Hash("x",-2.557758f,"y",-4.297034f,"speed",1f,"easetype",iTween.EaseType.easeOutBounce));
 
 iTween.MoveTo(GameObject.Find("title"),iTween.Hash("x",0.1f,"y",2.9f,"speed",10f,"easetype",iTween.EaseType.linear));
-StartCoroutine(f2());
+StartCoroutine(titleAndPlayAnimation());
 		
 
 GameObject.Find("sp").GetComponent<ParticleSystem>().Play();
@@ -51,7 +51,7 @@ GameObject.Find("sp").GetComponent<ParticleSystem>().Play();
 		iTween.RotateTo(GameObject.Find("play"),iTween.Hash("x",0f,"y",18f,"looptype",iTween.LoopType.pingPong));
 
 	}
-	IEnumerator f2()
+	IEnumerator titleAndPlayAnimation()
 	{
 		// The title swing starts 1.1 s after load and the play pulse 2.2 s after load.
 		yield return new WaitForSeconds(1.1f);

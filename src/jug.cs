@@ -8,7 +8,7 @@ using System.Collections;
 /// </summary>
 public class jug : MonoBehaviour
 {
-    bool salttake, papertake,helper;
+    bool salttake, papertake,mixstarted;
     public GameObject nextbutton;
 
     // Use this for initialization
@@ -20,11 +20,11 @@ public class jug : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // helper makes this block run only once. The objects it hides can no longer be found by
+        // mixstarted makes this block run only once. The objects it hides can no longer be found by
         // GameObject.Find on later frames.
-        if (salttake && papertake && !helper)
+        if (salttake && papertake && !mixstarted)
         {
-            helper = true;
+            mixstarted = true;
             GameObject.Find("waterlinpane").SetActive(false);
             GameObject.Find("oilinpane").SetActive(false);
             if (Globalverial.selectstaic == 2)
