@@ -7,7 +7,7 @@ using System.Collections;
 /// </summary>
 public class Drink : MonoBehaviour {
 
-    private bool siping;
+    private bool soupFinished;
 
 	IEnumerator  Start () {
 
@@ -64,7 +64,7 @@ public class Drink : MonoBehaviour {
         }
         if (Input.GetMouseButtonUp(0))
         {
-            if (!siping)
+            if (!soupFinished)
             {
                 GameObject.Find("sipaudio").GetComponent<AudioSource>().Play();
             }
@@ -139,8 +139,8 @@ public class Drink : MonoBehaviour {
     {
         print("soap");
 
-        // Once siping is set, the sip sound no longer plays in this scene.
-        if (!siping && !GameObject.Find("sipaudio").GetComponent<AudioSource>().isPlaying)
+        // Once soupFinished is set, the sip sound no longer plays in this scene.
+        if (!soupFinished && !GameObject.Find("sipaudio").GetComponent<AudioSource>().isPlaying)
         {
 
             GameObject.Find("sipaudio").GetComponent<AudioSource>().Play();
@@ -153,13 +153,13 @@ public class Drink : MonoBehaviour {
 
 				// Each call targets 0.1 less in x and 0.2 less in y than the current scale, so y
 				// reaches zero first. The scale can drop below zero before the else branch sets
-				// siping and removes sp.
+				// soupFinished and removes sp.
 				if (GameObject.Find("mushroombt").transform.localScale.x >= 0 && GameObject.Find ("mushroombt").transform.localScale.y >= 0) {
 					print ("1");
 					iTween.ScaleTo (GameObject.Find ("mushroombt"), iTween.Hash ("x", GameObject.Find ("mushroombt").transform.localScale.x - 0.1f, "y", GameObject.Find ("mushroombt").transform.localScale.y - 0.2f));
 				} else {
 
-					siping =true;
+					soupFinished =true;
 					Destroy (GameObject.Find ("sp"));
 
 
@@ -173,7 +173,7 @@ public class Drink : MonoBehaviour {
 					iTween.ScaleTo (GameObject.Find ("brocollibt"), iTween.Hash ("x", GameObject.Find ("brocollibt").transform.localScale.x - 0.1f, "y", GameObject.Find ("brocollibt").transform.localScale.y - 0.21f));
 				} else
 				{
-					siping =true;
+					soupFinished =true;
 					Destroy (GameObject.Find ("sp"));
 
 
@@ -188,7 +188,7 @@ public class Drink : MonoBehaviour {
 				} else
 				{
 
-					siping =true;
+					soupFinished =true;
 					Destroy (GameObject.Find ("sp"));
 
 
@@ -201,7 +201,7 @@ public class Drink : MonoBehaviour {
 					iTween.ScaleTo (GameObject.Find ("cornbt"), iTween.Hash ("x", GameObject.Find ("cornbt").transform.localScale.x - 0.1f, "y", GameObject.Find ("cornbt").transform.localScale.y - 0.21f));
 				} else
 				{
-					siping =true;
+					soupFinished =true;
 					Destroy (GameObject.Find ("sp"));
 
 				}
