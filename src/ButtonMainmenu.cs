@@ -138,7 +138,7 @@ public class ButtonMainmenu : MonoBehaviour {
     /// Every ingredient handler follows the same pattern: move the piece onto the crusher, play the
     /// effect, set its flag, then start its shrink animation.
     /// </summary>
-    public void mushroo() {   
+    public void mushroom() {   
 
           print("mashroom");
 		iTween.MoveTo(GameObject.Find("mushroom"),iTween.Hash("x",-0.307f,"y",2.65f));  

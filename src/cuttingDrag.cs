@@ -67,7 +67,7 @@ public class cuttingDrag : MonoBehaviour
                             Destroy(gameObject.GetComponent<cuttingDrag>());
                             // If no ButtonMainmenu exists in the scene, this throws a
                             // NullReferenceException.
-                            FindObjectOfType<ButtonMainmenu>().mushroo();
+                            FindObjectOfType<ButtonMainmenu>().mushroom();
                         }
 
                     }
